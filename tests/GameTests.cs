@@ -36,9 +36,14 @@ public class GameTests
     static string RunWithoutAds(params string[] args)
     {
         InterstitialAd.NoFill = true;
-        string output = Run(args);
-        InterstitialAd.NoFill = false;
-        return output;
+        try
+        {
+            return Run(args);
+        }
+        finally
+        {
+            InterstitialAd.NoFill = false;
+        }
     }
 
     [Fact]
