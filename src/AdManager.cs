@@ -31,13 +31,14 @@ public class AdManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Skips silently when the request from Start has not finished loading.
+    /// Skips silently when the last request has not finished loading.
     /// </summary>
     public void show()
     {
         if (this.interstitial.IsLoaded())
         {
             this.interstitial.Show();
+            RequestInterstitial();
         }
     }
 }

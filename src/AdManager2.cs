@@ -45,6 +45,7 @@ public class AdManager2 : MonoBehaviour
                 if(this.interstitial.IsLoaded())
                 {
                     this.interstitial.Show();
+                    RequestInterstitial();
                     Debug.Log("not shown 3 in editor");
 
                 }

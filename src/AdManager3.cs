@@ -31,7 +31,7 @@ public class AdManager3 : MonoBehaviour
     }
 
     /// <summary>
-    /// Skips silently when the request from Start has not finished loading.
+    /// Skips silently when the last request has not finished loading.
     /// </summary>
     public void show3()
     {
@@ -39,6 +39,7 @@ public class AdManager3 : MonoBehaviour
         {
 
             this.interstitial.Show();
+            RequestInterstitial();
             Debug.Log("not 4 shown in editor");
         }
     }

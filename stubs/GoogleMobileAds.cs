@@ -1,5 +1,5 @@
 // Stand-in for the Google Mobile Ads plug-in (GoogleMobileAds.Api), which can't be had here: only the
-// members that the scripts call. An ad loads at once and showing one writes its unit id to standard output.
+// members that the scripts call. An ad loads at once; showing one uses it up and writes its unit id to standard output.
 namespace GoogleMobileAds.Api
 {
     public class AdRequest
@@ -24,6 +24,10 @@ namespace GoogleMobileAds.Api
 
         public bool IsLoaded() => loaded;
 
-        public void Show() => System.Console.WriteLine("ad shown: " + unitId);
+        public void Show()
+        {
+            loaded = false;
+            System.Console.WriteLine("ad shown: " + unitId);
+        }
     }
 }

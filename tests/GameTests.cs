@@ -73,6 +73,10 @@ public class GameTests
                 Regex.Replace(output, "not (shown 3|4 shown) in editor\n", ""));
         }
         Assert.EndsWith("scene reset loaded\n" + Unit + "\n", Run("loadreset"));
+        // A shown ad is requested again, so each slot shows its next one too.
+        string twice = Run("Adcount=1", "Level1", "Level1", "Level2", "Level2", "Level2", "Level3", "Level3", "Level4", "Level4");
+        foreach (string slot in slots)
+            Assert.Equal(2, Regex.Matches(twice, "ID" + slot + "\n").Count);
     }
 
     [Fact]
