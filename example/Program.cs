@@ -8,7 +8,7 @@ using UnityEngine.UI;
 public static class Program
 {
     /// <summary>
-    /// key=value arguments are stored int player prefs; then a number clicks that level button, counted
+    /// key=value arguments are stored in player prefs; then a number clicks that level button, counted
     /// from 0, and a word calls that public method of MainMenu or gamesceneScript, as a wired button does.
     /// </summary>
     public static void Main(string[] args)
