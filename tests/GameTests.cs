@@ -58,8 +58,7 @@ public class GameTests
     [Fact]
     public void ClickingALevelButtonRecordsItsOwnIndex()
     {
-        string output = Run("completedLevel=3", "2", "0");
-        Assert.Contains("currentLevel 2\nSelecting level : 0\ncurrentLevel 0\n", output);
+        Assert.Contains("currentLevel 2\nSelecting level : 0\ncurrentLevel 0\n", Run("completedLevel=3", "2", "0"));
     }
 
     [Fact]
